@@ -402,17 +402,17 @@ namespace Evviria.PdfCompressor
                 this._jobConfig.OcrOutputFormats |= (int)OcrOutputFormat.OcrOutputFormatCsv;
             }
 
-            // Every language is first set with true, then each checked language is set again with
-            // false. The second pass must come after the first, because it overrides the value for
+            // Every language is first set with false, then each checked language is set again with
+            // true. The second pass must come after the first, because it overrides the value for
             // the checked entries.
             for (int i = 0; i < this.checkedListBoxOcrLanguages.Items.Count; ++i)
             {
-                this._jobConfig.SetOcrLanguageByName(((OcrLanguage)this.checkedListBoxOcrLanguages.Items[i]).name, true);
+                this._jobConfig.SetOcrLanguageByName(((OcrLanguage)this.checkedListBoxOcrLanguages.Items[i]).name, false);
             }
 
             foreach (var tmpIndex in checkedListBoxOcrLanguages.CheckedIndices)
             {
-                this._jobConfig.SetOcrLanguageByName(((OcrLanguage)this.checkedListBoxOcrLanguages.Items[(int)tmpIndex]).name, false);
+                this._jobConfig.SetOcrLanguageByName(((OcrLanguage)this.checkedListBoxOcrLanguages.Items[(int)tmpIndex]).name, true);
             }
         }
 
