@@ -199,8 +199,9 @@ namespace Evviria.PdfCompressor
 
             for (int i = 0; i < inputs.Length; ++i)
             {
-                // A PDF is told by its header, and its pages by their page objects; any other
-                // file counts as one page that is converted first.
+                // A PDF is told by its header, and its pages by their page objects, counting as
+                // one page when those are hidden in compressed streams; any other file is one page
+                // that is converted first.
                 string text = Encoding.GetEncoding(28591).GetString(contents[i]);
                 bool isPdf = text.StartsWith("%PDF-");
                 int pageCount = isPdf ? Math.Max(1, Regex.Matches(text, @"/Type\s*/Page(?![A-Za-z])").Count) : 1;
@@ -227,12 +228,11 @@ namespace Evviria.PdfCompressor
                     }
                 }
 
-                File.WriteAllBytes(outputs[i][0], contents[i]);
-                this.outputFiles.Add(outputs[i][0]);
-                for (int j = 1; j < outputs[i].Count; ++j)
+                // The PDF, first in the list, gets the input's bytes; the OCR formats stay empty.
+                foreach (string name in outputs[i])
                 {
-                    File.WriteAllBytes(outputs[i][j], new byte[0]);
-                    this.outputFiles.Add(outputs[i][j]);
+                    File.WriteAllBytes(name, name == outputs[i][0] ? contents[i] : new byte[0]);
+                    this.outputFiles.Add(name);
                 }
             }
 
