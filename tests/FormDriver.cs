@@ -81,7 +81,7 @@ namespace Evviria.PdfCompressor.Tests
             this.PumpUntil(() => this.Get<Button>("buttonRun").Enabled);
         }
 
-        public void PumpUntil(Func<bool> condition)
+        private void PumpUntil(Func<bool> condition)
         {
             var clock = Stopwatch.StartNew();
             while (!condition())
