@@ -638,17 +638,21 @@ namespace Evviria.PdfCompressor
                 {
                     // The cleanup always runs on the UI thread, even when Run throws. The next Run
                     // click then finds _jobConfig null and rebuilds it from the template before
-                    // copying the GUI values in.
-                    this.Invoke(new MethodInvoker(() =>
+                    // copying the GUI values in. A window closed while the job ran has no handle
+                    // left to invoke on, and nothing left to clean up.
+                    if (this.IsHandleCreated)
                     {
-                        if (this._jobConfig != null && !this._jobConfig.IsDisposed)
+                        this.Invoke(new MethodInvoker(() =>
                         {
-                            this._jobConfig.Dispose();
-                        }
-                        this._jobConfig = null;
+                            if (this._jobConfig != null && !this._jobConfig.IsDisposed)
+                            {
+                                this._jobConfig.Dispose();
+                            }
+                            this._jobConfig = null;
 
-                        this.SetGuiEnabled(true);
-                    }));
+                            this.SetGuiEnabled(true);
+                        }));
+                    }
                 }
             });
         }

@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
 using Xunit;
 
@@ -59,6 +60,31 @@ namespace Evviria.PdfCompressor.Tests
                     .Select(name => Path.Combine(output, name)).ToArray();
                 Assert.EndsWith("Job created the following output files:\n" + string.Join("\n", written) + "\n", driver.Log);
                 Assert.All(written, path => Assert.True(File.Exists(path)));
+            }
+        }
+
+        [Fact]
+        public void ClosingTheWindowDuringARunLetsTheJobEnd()
+        {
+            using (var driver = new FormDriver(FormDriver.ValidLicense()))
+            {
+                string input = Path.Combine(driver.Folder, "a.pdf");
+                FormDriver.WritePdf(input, 1);
+                driver.Get<TextBox>("textBoxInputFolder").Text = input;
+                var log = new StringWriter();
+                Console.SetOut(log);
+
+                // The console writer is synchronized on itself, so holding it keeps the job at its
+                // first line until the window is closed.
+                lock (Console.Out)
+                {
+                    driver.Get<Button>("buttonRun").PerformClick();
+                    driver.Form.Close();
+                }
+
+                Assert.True(SpinWait.SpinUntil(() => log.ToString().EndsWith(input + ".pdf\n"), 30000));
+                // The job's cleanup comes after its last line, and would end the process on a throw.
+                Thread.Sleep(500);
             }
         }
 
