@@ -443,6 +443,7 @@ namespace Evviria.PdfCompressor
                 using (OpenFileDialog openFileDialog = new OpenFileDialog())
                 {
                     openFileDialog.Title = title;
+                    openFileDialog.Filter = filter;
                     // If the path names an existing file, the dialog opens in that file's folder
                     // with the file preselected. Otherwise the path itself is used as the starting
                     // folder.
@@ -518,7 +519,7 @@ namespace Evviria.PdfCompressor
             var jobInput = this.textBoxJobInput.Text;
             // If the dialog is cancelled, the previous path is returned, and the template is
             // reloaded from that same path.
-            this.textBoxJobInput.Text = ShowFileBrowserDialog(jobInput, "Select input file", "*.dat");
+            this.textBoxJobInput.Text = ShowFileBrowserDialog(jobInput, "Select input file", "Job templates (*.dat)|*.dat");
 
             /* load job config from the file */
             this.TryInitJobConfig(true);
