@@ -30,7 +30,7 @@ namespace Evviria.PdfCompressor
             this.groupMisc = new System.Windows.Forms.GroupBox();
             this.checkBoxAsync = new System.Windows.Forms.CheckBox();
             this.textBoxJobName = new System.Windows.Forms.TextBox();
-            this.PropertieName = new System.Windows.Forms.Label();
+            this.labelJobName = new System.Windows.Forms.Label();
             this.groupBoxOutput = new System.Windows.Forms.GroupBox();
             this.label1 = new System.Windows.Forms.Label();
             this.comboBoxOutputFormat = new System.Windows.Forms.ComboBox();
@@ -39,7 +39,7 @@ namespace Evviria.PdfCompressor
             this.textBoxOutputFolder = new System.Windows.Forms.TextBox();
             this.radioButtonOuputInDirectory = new System.Windows.Forms.RadioButton();
             this.radioButtonNextToInput = new System.Windows.Forms.RadioButton();
-            this.JobListGroupBox = new System.Windows.Forms.GroupBox();
+            this.groupBoxJobTemplate = new System.Windows.Forms.GroupBox();
             this.radioButtonLoadDatFile = new System.Windows.Forms.RadioButton();
             this.radioButtonUseDefaultJob = new System.Windows.Forms.RadioButton();
             this.buttonJobInputBrowse = new System.Windows.Forms.Button();
@@ -69,7 +69,7 @@ namespace Evviria.PdfCompressor
             this.checkBoxOcr = new System.Windows.Forms.CheckBox();
             this.tabPageLog = new System.Windows.Forms.TabPage();
             this.textBoxLog = new System.Windows.Forms.TextBox();
-            this.buttonCancel = new System.Windows.Forms.Button();
+            this.buttonClose = new System.Windows.Forms.Button();
             this.buttonRun = new System.Windows.Forms.Button();
             this.buttonInitLib = new System.Windows.Forms.Button();
             this.statusStrip = new System.Windows.Forms.StatusStrip();
@@ -79,7 +79,7 @@ namespace Evviria.PdfCompressor
             this.tabPageGeneral.SuspendLayout();
             this.groupMisc.SuspendLayout();
             this.groupBoxOutput.SuspendLayout();
-            this.JobListGroupBox.SuspendLayout();
+            this.groupBoxJobTemplate.SuspendLayout();
             this.groupBoxInput.SuspendLayout();
             this.tabPageOcr.SuspendLayout();
             this.groupBoxBarcode.SuspendLayout();
@@ -104,9 +104,9 @@ namespace Evviria.PdfCompressor
             // 
             this.tabPageGeneral.Controls.Add(this.groupMisc);
             this.tabPageGeneral.Controls.Add(this.textBoxJobName);
-            this.tabPageGeneral.Controls.Add(this.PropertieName);
+            this.tabPageGeneral.Controls.Add(this.labelJobName);
             this.tabPageGeneral.Controls.Add(this.groupBoxOutput);
-            this.tabPageGeneral.Controls.Add(this.JobListGroupBox);
+            this.tabPageGeneral.Controls.Add(this.groupBoxJobTemplate);
             this.tabPageGeneral.Controls.Add(this.groupBoxInput);
             this.tabPageGeneral.Location = new System.Drawing.Point(4, 22);
             this.tabPageGeneral.Name = "tabPageGeneral";
@@ -143,14 +143,14 @@ namespace Evviria.PdfCompressor
             this.textBoxJobName.Size = new System.Drawing.Size(433, 20);
             this.textBoxJobName.TabIndex = 1;
             // 
-            // PropertieName
+            // labelJobName
             // 
-            this.PropertieName.AutoSize = true;
-            this.PropertieName.Location = new System.Drawing.Point(6, 15);
-            this.PropertieName.Name = "PropertieName";
-            this.PropertieName.Size = new System.Drawing.Size(58, 13);
-            this.PropertieName.TabIndex = 2;
-            this.PropertieName.Text = "Job Name:";
+            this.labelJobName.AutoSize = true;
+            this.labelJobName.Location = new System.Drawing.Point(6, 15);
+            this.labelJobName.Name = "labelJobName";
+            this.labelJobName.Size = new System.Drawing.Size(58, 13);
+            this.labelJobName.TabIndex = 2;
+            this.labelJobName.Text = "Job Name:";
             // 
             // groupBoxOutput
             // 
@@ -238,18 +238,18 @@ namespace Evviria.PdfCompressor
             this.radioButtonNextToInput.UseVisualStyleBackColor = true;
             this.radioButtonNextToInput.CheckedChanged += new System.EventHandler(this.radioButtonOutputTarget_CheckedChanged);
             // 
-            // JobListGroupBox
+            // groupBoxJobTemplate
             // 
-            this.JobListGroupBox.Controls.Add(this.radioButtonLoadDatFile);
-            this.JobListGroupBox.Controls.Add(this.radioButtonUseDefaultJob);
-            this.JobListGroupBox.Controls.Add(this.buttonJobInputBrowse);
-            this.JobListGroupBox.Controls.Add(this.textBoxJobInput);
-            this.JobListGroupBox.Location = new System.Drawing.Point(9, 48);
-            this.JobListGroupBox.Name = "JobListGroupBox";
-            this.JobListGroupBox.Size = new System.Drawing.Size(504, 78);
-            this.JobListGroupBox.TabIndex = 1;
-            this.JobListGroupBox.TabStop = false;
-            this.JobListGroupBox.Text = "Job Configuration Template";
+            this.groupBoxJobTemplate.Controls.Add(this.radioButtonLoadDatFile);
+            this.groupBoxJobTemplate.Controls.Add(this.radioButtonUseDefaultJob);
+            this.groupBoxJobTemplate.Controls.Add(this.buttonJobInputBrowse);
+            this.groupBoxJobTemplate.Controls.Add(this.textBoxJobInput);
+            this.groupBoxJobTemplate.Location = new System.Drawing.Point(9, 48);
+            this.groupBoxJobTemplate.Name = "groupBoxJobTemplate";
+            this.groupBoxJobTemplate.Size = new System.Drawing.Size(504, 78);
+            this.groupBoxJobTemplate.TabIndex = 1;
+            this.groupBoxJobTemplate.TabStop = false;
+            this.groupBoxJobTemplate.Text = "Job Configuration Template";
             // 
             // radioButtonLoadDatFile
             // 
@@ -563,16 +563,16 @@ namespace Evviria.PdfCompressor
             this.textBoxLog.Size = new System.Drawing.Size(517, 421);
             this.textBoxLog.TabIndex = 0;
             // 
-            // buttonCancel
+            // buttonClose
             // 
-            this.buttonCancel.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
-            this.buttonCancel.Location = new System.Drawing.Point(464, 485);
-            this.buttonCancel.Name = "buttonCancel";
-            this.buttonCancel.Size = new System.Drawing.Size(75, 23);
-            this.buttonCancel.TabIndex = 6;
-            this.buttonCancel.Text = "Close";
-            this.buttonCancel.UseVisualStyleBackColor = true;
-            this.buttonCancel.Click += new System.EventHandler(this.buttonClose_Click);
+            this.buttonClose.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
+            this.buttonClose.Location = new System.Drawing.Point(464, 485);
+            this.buttonClose.Name = "buttonClose";
+            this.buttonClose.Size = new System.Drawing.Size(75, 23);
+            this.buttonClose.TabIndex = 6;
+            this.buttonClose.Text = "Close";
+            this.buttonClose.UseVisualStyleBackColor = true;
+            this.buttonClose.Click += new System.EventHandler(this.buttonClose_Click);
             // 
             // buttonRun
             // 
@@ -625,7 +625,7 @@ namespace Evviria.PdfCompressor
             this.Controls.Add(this.statusStrip);
             this.Controls.Add(this.buttonInitLib);
             this.Controls.Add(this.buttonRun);
-            this.Controls.Add(this.buttonCancel);
+            this.Controls.Add(this.buttonClose);
             this.Controls.Add(this.tabControlSettings);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedSingle;
             this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
@@ -639,8 +639,8 @@ namespace Evviria.PdfCompressor
             this.groupMisc.PerformLayout();
             this.groupBoxOutput.ResumeLayout(false);
             this.groupBoxOutput.PerformLayout();
-            this.JobListGroupBox.ResumeLayout(false);
-            this.JobListGroupBox.PerformLayout();
+            this.groupBoxJobTemplate.ResumeLayout(false);
+            this.groupBoxJobTemplate.PerformLayout();
             this.groupBoxInput.ResumeLayout(false);
             this.groupBoxInput.PerformLayout();
             this.tabPageOcr.ResumeLayout(false);
@@ -666,8 +666,8 @@ namespace Evviria.PdfCompressor
         private System.Windows.Forms.TabPage tabPageGeneral;
         private System.Windows.Forms.TabPage tabPageOcr;
         private System.Windows.Forms.TextBox textBoxJobName;
-        private System.Windows.Forms.Label PropertieName;
-        private System.Windows.Forms.GroupBox JobListGroupBox;
+        private System.Windows.Forms.Label labelJobName;
+        private System.Windows.Forms.GroupBox groupBoxJobTemplate;
         private System.Windows.Forms.GroupBox groupBoxInput;
         private System.Windows.Forms.RadioButton radioButtonInputFile;
         private System.Windows.Forms.RadioButton radioButtonInputFolder;
@@ -698,7 +698,7 @@ namespace Evviria.PdfCompressor
         private System.Windows.Forms.CheckBox checkBoxText;
         private System.Windows.Forms.CheckBox checkBoxRTF;
         private System.Windows.Forms.CheckBox checkBoxXML;
-        private System.Windows.Forms.Button buttonCancel;
+        private System.Windows.Forms.Button buttonClose;
         private System.Windows.Forms.CheckBox checkBoxAsync;
         private System.Windows.Forms.Button buttonRun;
         private System.Windows.Forms.Label label1;

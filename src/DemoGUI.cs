@@ -37,7 +37,7 @@ namespace Evviria.PdfCompressor
             // Until the library is initialized, only Close and "Initialize Library" are usable.
             // Close is re-enabled explicitly because SetGuiEnabled(false) also turns it off.
             this.SetGuiEnabled(false);
-            this.buttonCancel.Enabled = true;
+            this.buttonClose.Enabled = true;
             this.buttonInitLib.Visible = true;
             this.SetStatusMessage("Not initialized.");
         }
@@ -54,7 +54,7 @@ namespace Evviria.PdfCompressor
         {
             // The Close button is switched together with the tabs and Run. While a job runs,
             // closing the form is therefore not possible from the button.
-            this.tabPageOcr.Enabled = this.tabPageGeneral.Enabled = this.buttonRun.Enabled = this.buttonCancel.Enabled = enable;
+            this.tabPageOcr.Enabled = this.tabPageGeneral.Enabled = this.buttonRun.Enabled = this.buttonClose.Enabled = enable;
         }
 
         private void InitPdfCompatibilityComboBox()
@@ -131,7 +131,7 @@ namespace Evviria.PdfCompressor
             {
                 MessageBox.Show(this, string.Format("InitializeLibrary failed. {0}", e.Message), "Warning", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 this.SetGuiEnabled(false);
-                this.buttonCancel.Enabled = true;
+                this.buttonClose.Enabled = true;
                 this.buttonInitLib.Visible = true;
                 Console.WriteLine(string.Format("InitializeLibrary failed. {0}", e.Message));
                 this.SetStatusMessage("Library initialization failed.");

@@ -16,7 +16,7 @@ namespace Evviria.PdfCompressor.Tests
                 Assert.True(driver.Get<TabPage>("tabPageGeneral").Enabled && driver.Get<TabPage>("tabPageOcr").Enabled);
                 Assert.True(Lib.IsInitialized);
 
-                driver.Get<Button>("buttonCancel").PerformClick();
+                driver.Get<Button>("buttonClose").PerformClick();
 
                 Assert.False(Lib.IsInitialized);
                 Assert.True(driver.Form.IsDisposed);
