@@ -516,10 +516,9 @@ namespace Evviria.PdfCompressor
                 return;
             }
 
-            var jobInput = this.textBoxJobInput.Text;
             // If the dialog is cancelled, the previous path is returned, and the template is
             // reloaded from that same path.
-            this.textBoxJobInput.Text = ShowFileBrowserDialog(jobInput, "Select input file", "Job templates (*.dat)|*.dat");
+            this.textBoxJobInput.Text = ShowFileBrowserDialog(this.textBoxJobInput.Text, "Select input file", "Job templates (*.dat)|*.dat");
 
             /* load job config from the file */
             this.TryInitJobConfig(true);
@@ -551,8 +550,7 @@ namespace Evviria.PdfCompressor
                 return;
             }
 
-            var path = this.textBoxOutputFolder.Text;
-            this.textBoxOutputFolder.Text = ShowFolderBrowserDialog(path, "Select destination folder for output files");
+            this.textBoxOutputFolder.Text = ShowFolderBrowserDialog(this.textBoxOutputFolder.Text, "Select destination folder for output files");
         }
 
         /// <summary>

@@ -130,10 +130,9 @@ namespace Evviria.PdfCompressor
                 // that is not successful prints nothing beyond "Job finished."
                 if ((jobState == JobState.eJSCancel) || (jobState == JobState.eJSRunningErr))
                 {
-                    string s = job.GetErrorMessage();
                     Console.WriteLine("GetJobState {0} return {1} with error message:\n{2}\n",
                         job.JobId, Job.JobStateToString(jobState),
-                        s);
+                        job.GetErrorMessage());
                 }
                 if (job.GetJobState() == JobState.eJSSuccessful)
                 {
@@ -155,8 +154,7 @@ namespace Evviria.PdfCompressor
                 {
                     try
                     {
-                        String msg = job.GetErrorMessage();
-                        Console.WriteLine(string.Format("GetJobErrorMessage : {0}", msg));
+                        Console.WriteLine(string.Format("GetJobErrorMessage : {0}", job.GetErrorMessage()));
                     }
                     catch (Exception) { }
                 }
