@@ -32,7 +32,7 @@ namespace Evviria.PdfCompressor
             this.textBoxJobName = new System.Windows.Forms.TextBox();
             this.labelJobName = new System.Windows.Forms.Label();
             this.groupBoxOutput = new System.Windows.Forms.GroupBox();
-            this.label1 = new System.Windows.Forms.Label();
+            this.labelOutputFormat = new System.Windows.Forms.Label();
             this.comboBoxOutputFormat = new System.Windows.Forms.ComboBox();
             this.checkBoxOverwriteExisting = new System.Windows.Forms.CheckBox();
             this.buttonOutputBrowse = new System.Windows.Forms.Button();
@@ -154,7 +154,7 @@ namespace Evviria.PdfCompressor
             // 
             // groupBoxOutput
             // 
-            this.groupBoxOutput.Controls.Add(this.label1);
+            this.groupBoxOutput.Controls.Add(this.labelOutputFormat);
             this.groupBoxOutput.Controls.Add(this.comboBoxOutputFormat);
             this.groupBoxOutput.Controls.Add(this.checkBoxOverwriteExisting);
             this.groupBoxOutput.Controls.Add(this.buttonOutputBrowse);
@@ -168,14 +168,14 @@ namespace Evviria.PdfCompressor
             this.groupBoxOutput.TabStop = false;
             this.groupBoxOutput.Text = "Output";
             // 
-            // label1
+            // labelOutputFormat
             // 
-            this.label1.AutoSize = true;
-            this.label1.Location = new System.Drawing.Point(7, 103);
-            this.label1.Name = "label1";
-            this.label1.Size = new System.Drawing.Size(77, 13);
-            this.label1.TabIndex = 5;
-            this.label1.Text = "Output Format:";
+            this.labelOutputFormat.AutoSize = true;
+            this.labelOutputFormat.Location = new System.Drawing.Point(7, 103);
+            this.labelOutputFormat.Name = "labelOutputFormat";
+            this.labelOutputFormat.Size = new System.Drawing.Size(77, 13);
+            this.labelOutputFormat.TabIndex = 5;
+            this.labelOutputFormat.Text = "Output Format:";
             // 
             // comboBoxOutputFormat
             // 
@@ -701,7 +701,7 @@ namespace Evviria.PdfCompressor
         private System.Windows.Forms.Button buttonClose;
         private System.Windows.Forms.CheckBox checkBoxAsync;
         private System.Windows.Forms.Button buttonRun;
-        private System.Windows.Forms.Label label1;
+        private System.Windows.Forms.Label labelOutputFormat;
         private System.Windows.Forms.RadioButton radioButtonLoadDatFile;
         private System.Windows.Forms.RadioButton radioButtonUseDefaultJob;
         private System.Windows.Forms.TabPage tabPageLog;
